@@ -1,7 +1,8 @@
 using System.Windows.Controls;
 
 using Microsoft.Practices.Composite.Modularity;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Lifetime;
 
 namespace VelvoNex.AspenPlus.MMHNodeTree {
   [ModuleAttribute(ModuleName = MMNodeTreeModuleName)]
