@@ -101,6 +101,11 @@ namespace VelvoNex.AspenPlus.MMHNodeTree {
     }
     #endregion  Public Methods
     public void Dispose() {
+      if (_children != null) {
+        foreach (NodeTreeNode child in _children) {
+          child.Dispose();
+        }
+      }
       if (_node != null) {
         Marshal.ReleaseComObject(_node);
         _node = null;

@@ -24,9 +24,15 @@ namespace VelvoNex.AspenPlus.MMHNodeTree {
 
     /// <summary>
     /// Replaces the whole collection rather than clearing it, so the change notification makes the
-    /// bound tree rebuild from the new root.
+    /// bound tree rebuild from the new root. The old tree's nodes below its root are released; the
+    /// root itself is the caller's.
     /// </summary>
     public void Initialize(object root, bool expandOnBuild) {
+      if (_rootNode?[0].Children != null) {
+        foreach (NodeTreeNode node in _rootNode[0].Children) {
+          node.Dispose();
+        }
+      }
       ExpandOnBuild = expandOnBuild;
       _rootNode = new ObservableCollection<NodeTreeNode>();
       _rootNode.Add(new NodeTreeNode(root as IHNode, this));
