@@ -5,7 +5,7 @@ using Unity;
 using Unity.Lifetime;
 
 namespace VelvoNex.AspenPlus.MMHNodeTree {
-  [ModuleAttribute(ModuleName = MMNodeTreeModuleName)]
+  [Module(ModuleName = MMNodeTreeModuleName)]
   public class MMNodeTreeModule : IModule {
     #region Constructors and Destructor
 
