@@ -1,4 +1,3 @@
-using System.CodeDom;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
