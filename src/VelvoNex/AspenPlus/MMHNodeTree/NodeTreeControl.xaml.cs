@@ -9,7 +9,7 @@ namespace VelvoNex.AspenPlus.MMHNodeTree {
   /// Interaction logic for NodeTree.xaml
   /// </summary>
   public partial class NodeTreeControl : UserControl {
-    #region Private Methods
+    #region View Model
 
     private object _rootNode = null;
     public static DependencyProperty ViewModelProperty = DependencyProperty.Register(
@@ -34,7 +34,7 @@ namespace VelvoNex.AspenPlus.MMHNodeTree {
       }
     }
 
-    #endregion Private Methods
+    #endregion View Model
 
     #region Properties
 
@@ -56,13 +56,9 @@ namespace VelvoNex.AspenPlus.MMHNodeTree {
     [Dependency]
     public IUnityContainer UnityContainer { get; set; }
 
-    #endregion Properties
-
-    #region Properties of Methods
-
     public bool ExpandOnBuild { get; set; }
 
-    #endregion Properties of Methods
+    #endregion Properties
 
     #region Event handlers
 
