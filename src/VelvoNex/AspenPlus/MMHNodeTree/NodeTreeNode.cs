@@ -15,11 +15,8 @@ namespace VelvoNex.AspenPlus.MMHNodeTree {
   /// the constructor and never refreshed.
   /// </summary>
   public class NodeTreeNode : INotifyPropertyChanged, IDisposable {
-    #region Public Methods
-
     private IHNode _node;
 
-    #region Methods
     private ObservableCollection<NodeTreeNode> _children;
 
     private NodeTree_ViewModel _tree;
@@ -29,7 +26,6 @@ namespace VelvoNex.AspenPlus.MMHNodeTree {
     private string _text;
     public ObservableCollection<NodeTreeNode> Children { get => _children; }
 
-    #region NodeTreeNode Instance Methods
     private bool _isSelected;
 
     public NodeTreeNode(IHNode node, NodeTree_ViewModel tree, bool top = true) {
@@ -89,8 +85,6 @@ namespace VelvoNex.AspenPlus.MMHNodeTree {
       }
     }
 
-    #endregion Methods
-
     public event PropertyChangedEventHandler PropertyChanged;
 
     public bool IsExpanded {
@@ -99,7 +93,6 @@ namespace VelvoNex.AspenPlus.MMHNodeTree {
         _isExpanded = value;
       }
     }
-    #endregion  Public Methods
     public void Dispose() {
       if (_children != null) {
         foreach (NodeTreeNode child in _children) {
@@ -136,8 +129,6 @@ namespace VelvoNex.AspenPlus.MMHNodeTree {
         }
       }
     }
-
-    #endregion NodeTreeNode Instance Methods
   }
   enum PROCPROP_ATTRIBS {
     PROCPROP_PROMPT = 19,
